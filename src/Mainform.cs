@@ -422,9 +422,7 @@ namespace MediaCut
                 string[] ttimes = s.Split('~');
                 if (!Regex.IsMatch(ttimes[0],pstr) || !Regex.IsMatch(ttimes[1],pstr))
                 {
-                    // i counts segments already cut, not text rows, so the number shown can differ
-                    // from the line number when blank lines come first.
-                    MessageBox.Show("第" + (i + 1).ToString()+"行时间参数有误");
+                    MessageBox.Show("第" + (Array.IndexOf(mybuffer, s) + 1).ToString()+"行时间参数有误");
                     return ;
                 }
                 //转换成时间
@@ -442,7 +440,7 @@ namespace MediaCut
                 int.TryParse(ttimes[1], out weight);
                 if (!(weight>0))
                 {
-                    MessageBox.Show("第" + (i + 1).ToString() + "行时间参数有错误");
+                    MessageBox.Show("第" + (Array.IndexOf(mybuffer, s) + 1).ToString() + "行时间参数有错误");
                     return;
                 }
                 
@@ -633,7 +631,7 @@ namespace MediaCut
                 string[] ttimes = s.Split('~');
                 if (!Regex.IsMatch(ttimes[0], pstr) || !Regex.IsMatch(ttimes[1], pstr))
                 {
-                    MessageBox.Show("第" + (i + 1).ToString() + "行时间参数有误");
+                    MessageBox.Show("第" + (Array.IndexOf(mybuffer, s) + 1).ToString() + "行时间参数有误");
                     return;
                 }
                 //转换成时间
@@ -648,14 +646,13 @@ namespace MediaCut
                 int.TryParse(ttimes[1], out weight);
                 if (!(weight > 0))
                 {
-                    MessageBox.Show("第" + (i + 1).ToString() + "行时间参数有错误");
+                    MessageBox.Show("第" + (Array.IndexOf(mybuffer, s) + 1).ToString() + "行时间参数有错误");
                     return;
                 }
 
                 dfilename = Path.Combine(txtdestfolder.Text, i.ToString() + Path.GetExtension(filename));
                 if (File.Exists(dfilename))
                     File.Delete(dfilename);
-                delfilenames.Add(dfilename);
                 startsplitetime = ttimes[0];
 
 
