@@ -78,12 +78,14 @@ namespace WMPLib
 
         public void play()
         {
+            // Restarts the clock from where it stands.
             currentPosition = currentPosition;
             player.SetState(WMPPlayState.wmppsPlaying);
         }
 
         public void pause()
         {
+            // Stops the clock where it stands.
             currentPosition = currentPosition;
             player.SetState(WMPPlayState.wmppsPaused);
         }

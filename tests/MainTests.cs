@@ -293,22 +293,22 @@ public class MainTests : IDisposable
     [Fact]
     public void Cut_RefusesWithoutVideoFolderOrValidList()
     {
+        Action clickBoth = () =>
+        {
+            Find<Button>("btnvideosplit").PerformClick();
+            Find<Button>("btnvideocut").PerformClick();
+        };
         Find<TextBox>("txtdestfolder").Text = folder;
         Find<TextBox>("txtsetup").Text = "00:02~00:05";
-        foreach (string button in new[] { "btnvideosplit", "btnvideocut" })
-            Find<Button>(button).PerformClick();
+        clickBoth();
         Assert.True(TipShown("请选择剪辑文件或保存位置"));
-
         SetUpCut("", "00:02~00:05");
-        foreach (string button in new[] { "btnvideosplit", "btnvideocut" })
-            Find<Button>(button).PerformClick();
+        clickBoth();
         SetUpCut(folder, "");
-        foreach (string button in new[] { "btnvideosplit", "btnvideocut" })
-            Find<Button>(button).PerformClick();
+        clickBoth();
         Assert.True(TipShown("请填写分割参数"));
         SetUpCut(folder, "00:02~00:05\r\n00:09~00:03");
-        foreach (string button in new[] { "btnvideosplit", "btnvideocut" })
-            Find<Button>(button).PerformClick();
+        clickBoth();
         Assert.True(TipShown("分割参数有错误"));
         Assert.Empty(Directory.GetFileSystemEntries(folder));
     }
