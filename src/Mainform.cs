@@ -383,7 +383,7 @@ namespace MediaCut
                 this.page.ShowErrorTip("请选择剪辑文件或保存位置", 1000, true);
                 return;
             }
-            if (txtsetup.Text == "")
+            if (txtsetup.Text.Trim() == "")
             {
                 this.page.ShowErrorTip("请填写分割参数", 1000, true);
                 return;
@@ -597,7 +597,7 @@ namespace MediaCut
                 this.page.ShowErrorTip("请选择剪辑文件或保存位置", 1000, true);
                 return;
             }
-            if (txtsetup.Text == "")
+            if (txtsetup.Text.Trim() == "")
             {
                 this.page.ShowErrorTip("请填写分割参数", 1000, true);
                 return;
@@ -762,7 +762,7 @@ namespace MediaCut
                     lblfname.Text = filename;
                     // The size is shown in whole megabytes and the duration in whole minutes;
                     // 125.7 s shows 2.
-                    string str = "大小:" + int.Parse(axwmp.currentMedia.getItemInfo("FileSize")) / 1024/1024 + "M/"
+                    string str = "大小:" + long.Parse(axwmp.currentMedia.getItemInfo("FileSize")) / 1024/1024 + "M/"
                       + "时长:" + (int)axwmp.currentMedia.duration / 60 + "分钟";
                     lblinfo.Text = str;
                 }

@@ -173,6 +173,13 @@ public class MainTests : IDisposable
         Assert.Equal(clip.Value, Find<Label>("lblfname").Text);
         Assert.Equal("大小:" + new FileInfo(clip.Value).Length / 1024 / 1024 + "M/时长:2分钟", Find<Label>("lblinfo").Text);
         Assert.Equal(WMPLib.WMPPlayState.wmppsPlaying, Player.playState);
+
+        string large = Path.Combine(folder, "large.mp4");
+        File.Copy(clip.Value, large);
+        using (FileStream stream = new FileStream(large, FileMode.Open))
+            stream.SetLength(2500L * 1024 * 1024);
+        OpenVideo(large);
+        Assert.Equal("大小:2500M/时长:2分钟", Find<Label>("lblinfo").Text);
     }
 
     [Fact]
