@@ -307,7 +307,7 @@ namespace MediaCut
         {
             string str = txtsetup.Text;
             string[] mybuffer = str.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-            int zhuyin = 0;
+            int totalseconds = 0;
             int i = 0;
             foreach (string s in mybuffer)
             {
@@ -322,12 +322,12 @@ namespace MediaCut
                 // after the slash.
                 if (funcTimeToSec(ttimes[1])>-1 && funcTimeToSec(ttimes[0])>-1 && funcTimeToSec(ttimes[1]) - funcTimeToSec(ttimes[0]) >0)
                 {
-                    zhuyin += funcTimeToSec(ttimes[1]) - funcTimeToSec(ttimes[0]);
+                    totalseconds += funcTimeToSec(ttimes[1]) - funcTimeToSec(ttimes[0]);
                     i ++;
                 }
                     
             }
-            lblcutinfo1.Text = "剪辑总时长:"+ funcSecToTime2(zhuyin)+"\r\n";
+            lblcutinfo1.Text = "剪辑总时长:"+ funcSecToTime2(totalseconds)+"\r\n";
             this.lblcutinfo2.Text = "剪辑个数:" + i.ToString() +"/"+ mybuffer.Length.ToString();
         }
         /// <summary>
@@ -407,7 +407,7 @@ namespace MediaCut
             string str = txtsetup.Text;
             string[] mybuffer = str.Split(new string[] { "\r\n" }, StringSplitOptions.None);
             string pstr = @"^([0-9]+:[0-5]\d)";
-            int i = 0, weight;
+            int i = 0, seconds;
             // The final output is "<name>-cut<ext>" in the destination folder; "a.mp4" gives
             // "a-cut.mp4".
             string umergefilename = Path.GetFileNameWithoutExtension(filename) + "-cut" + Path.GetExtension(filename);
@@ -430,15 +430,15 @@ namespace MediaCut
                 ttimes[1] = funcSecToTime(funcTimeToSec(ttimes[1]));
                 DateTime  S_time = DateTime.Parse(ttimes[0]); 
                 DateTime E_time = DateTime.Parse(ttimes[1]);
-                TimeSpan date = E_time - S_time; 
+                TimeSpan duration = E_time - S_time; 
                 // The length goes to ffmpeg -t in seconds; 00:01:05 to 00:02:10 gives "65".
-                ttimes[1]= date.TotalSeconds.ToString();
+                ttimes[1]= duration.TotalSeconds.ToString();
                 //检测是否为整数
-                weight = 0;
+                seconds = 0;
                 // TryParse leaves 0 for anything that is not an integer, so a zero or negative
                 // length rejects the line.
-                int.TryParse(ttimes[1], out weight);
-                if (!(weight>0))
+                int.TryParse(ttimes[1], out seconds);
+                if (!(seconds>0))
                 {
                     MessageBox.Show("第" + (Array.IndexOf(mybuffer, s) + 1).ToString() + "行时间参数有错误");
                     return;
@@ -618,7 +618,7 @@ namespace MediaCut
             string str = txtsetup.Text;
             string[] mybuffer = str.Split(new string[] { "\r\n" }, StringSplitOptions.None);
             string pstr = @"^([0-9]+:[0-5]\d)";
-            int i = 0, weight;
+            int i = 0, seconds;
             string umergefilename = Path.GetFileNameWithoutExtension(filename) + "-cut" + Path.GetExtension(filename);
             umergefilename = Path.Combine(txtdestfolder.Text, umergefilename);
             string txtstr = "";//合并的txt文本
@@ -639,12 +639,12 @@ namespace MediaCut
                 ttimes[1] = funcSecToTime(funcTimeToSec(ttimes[1]));
                 DateTime S_time = DateTime.Parse(ttimes[0]);
                 DateTime E_time = DateTime.Parse(ttimes[1]);
-                TimeSpan date = E_time - S_time;
-                ttimes[1] = date.TotalSeconds.ToString();
+                TimeSpan duration = E_time - S_time;
+                ttimes[1] = duration.TotalSeconds.ToString();
                 //检测是否为整数
-                weight = 0;
-                int.TryParse(ttimes[1], out weight);
-                if (!(weight > 0))
+                seconds = 0;
+                int.TryParse(ttimes[1], out seconds);
+                if (!(seconds > 0))
                 {
                     MessageBox.Show("第" + (Array.IndexOf(mybuffer, s) + 1).ToString() + "行时间参数有错误");
                     return;
@@ -725,9 +725,9 @@ namespace MediaCut
             {
                 // In the two-part form the seconds field must be exactly two characters.
                 if (strarray[1].Trim().Length != 2) return -1;
-                int c1, c2;
-                if (int.TryParse(strarray[0], out c1) && int.TryParse(strarray[1], out c2))
-                    return (c1 * 60 + c2);
+                int minutes, seconds;
+                if (int.TryParse(strarray[0], out minutes) && int.TryParse(strarray[1], out seconds))
+                    return (minutes * 60 + seconds);
                 else
                     return -1;
                         
@@ -737,9 +737,9 @@ namespace MediaCut
             {
                 // In the three-part form this length check covers the minutes field only.
                 if (strarray[1].Trim().Length != 2) return -1;
-                int c1, c2 ,c3;
-                if (int.TryParse(strarray[0], out c3) && int.TryParse(strarray[1], out c1) && int.TryParse(strarray[2], out c2))
-                    return (c3*3600+c1 * 60 + c2);
+                int minutes, seconds ,hours;
+                if (int.TryParse(strarray[0], out hours) && int.TryParse(strarray[1], out minutes) && int.TryParse(strarray[2], out seconds))
+                    return (hours*3600+minutes * 60 + seconds);
                 else
                     return -1;
             }
