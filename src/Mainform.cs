@@ -91,7 +91,7 @@ namespace MediaCut
                     {
                         // Floored to whole seconds because the time list holds whole seconds only.
                         int ts = (int)Math.Floor(axwmp.Ctlcontrols.currentPosition);
-                        string str = this.funcSecToTime2(ts);
+                        string str = this.funcSecToMinSec(ts);
                         this.addtext(str);
                     }
                     break;
@@ -327,7 +327,7 @@ namespace MediaCut
                 }
                     
             }
-            lblcutinfo1.Text = "剪辑总时长:"+ funcSecToTime2(totalseconds)+"\r\n";
+            lblcutinfo1.Text = "剪辑总时长:"+ funcSecToMinSec(totalseconds)+"\r\n";
             this.lblcutinfo2.Text = "剪辑个数:" + i.ToString() +"/"+ mybuffer.Length.ToString();
         }
         /// <summary>
@@ -699,7 +699,7 @@ namespace MediaCut
         /// </summary>
         /// <param name="sec"></param>
         /// <returns></returns>
-        private string funcSecToTime2(int sec)
+        private string funcSecToMinSec(int sec)
         {
             TimeSpan ts = new TimeSpan(0, 0, sec);
             // Hours fold into minutes to match the "m:ss" input format; 3725 gives "62:05".
@@ -781,7 +781,7 @@ namespace MediaCut
                 // A right click on the bottom panel marks the time the same way as the Down
                 // hotkey.
                 int ts = (int)Math.Floor(axwmp.Ctlcontrols.currentPosition);
-                string str = this.funcSecToTime2(ts);
+                string str = this.funcSecToMinSec(ts);
                 this.addtext(str);
             }
         }

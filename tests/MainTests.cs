@@ -344,7 +344,7 @@ public class MainTests : IDisposable
         Assert.Equal(4505, Call("funcTimeToSec", "75:05"));
         foreach (string bad in new[] { "125", "1:5", "a:05", "1:02:03:04", "1:2:03" })
             Assert.Equal(-1, Call("funcTimeToSec", bad));
-        Assert.Equal("62:05", Call("funcSecToTime2", 3725));
+        Assert.Equal("62:05", Call("funcSecToMinSec", 3725));
 
         TextBox list = Find<TextBox>("txtsetup");
         Call("addtext", "01:05");
